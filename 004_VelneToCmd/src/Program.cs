@@ -30,7 +30,7 @@ namespace VelneToCmd
 
             // Returns false when the required -f option is missing or a value cannot be parsed. In
             // that case only the usage examples below are printed and no service call is made.
-            if (CommandLine.Parser.Default.ParseArguments(args, options))
+            if (CommandLine.Parser.Default.ParseArguments<Options>(args).WithParsed(parsed => options = parsed).Tag == ParserResultType.Parsed)
             {
                 // Only if no errors...
                 string result = "";
@@ -294,7 +294,7 @@ namespace VelneToCmd
         /// Because this defaults to "01", FileType is set even when -u is omitted. The FileType
         /// null checks above therefore pass without it.
         /// </summary>
-        [Option('u', "Filetype", DefaultValue = "01",
+        [Option('u', "Filetype", Default = "01",
             HelpText = "File encoding type (01:UTF-8, 02:UNICODE, 03: ASCII).")]
         public string FileType
         {
@@ -309,33 +309,12 @@ namespace VelneToCmd
             get { return zipFilePath; }
             set { zipFilePath = value; }
         }
-        [Option('v', "verbose", DefaultValue = false,
+        [Option('v', "verbose", Default = false,
             HelpText = "Prints all messages to standard output.")]
         public bool Verbose
         {
             get { return verbose; }
             set { verbose = value; }
-        }
-
-        /// <summary>
-        /// The parser fills this with the errors from the last parse. GetUsage passes it to
-        /// DefaultParsingErrorsHandler so the help text can list those errors.
-        /// </summary>
-        private CommandLine.IParserState lastParserState;
-        [ParserState]
-        public IParserState LastParserState
-        {
-            get { return lastParserState; }
-            set { lastParserState = value; }
-        }
-
-        // Handling -?, --help, --usage:
-        [HelpOption]
-        public string GetUsage()
-        {
-            // The parser calls this for -?, --help and --usage, and also when parsing fails.
-            return HelpText.AutoBuild(this,
-              (HelpText current) => HelpText.DefaultParsingErrorsHandler(this, current), false);
         }
     }
 }
