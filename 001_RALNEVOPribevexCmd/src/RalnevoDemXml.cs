@@ -9,6 +9,7 @@ using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using System.Xml.Schema;
 using System.Xml.XPath;
+using Microsoft.Collections.Extensions;
 using XsdDiagramItem;
 using XMLSchema;
 
