@@ -7,6 +7,7 @@
 //   received/<agency>/<receipt>_<file>   files received (confirmed.txt lists confirmed receipts)
 //   waiting/<agency>/<DP|EC|ERR|EXPLN>/<file>   files waiting to be fetched by the agency
 //   issued.txt     files handed out and not yet confirmed: <receipt> <agency> <kind> <file>
+// A claim sent by B2B is only checked (well-formed, a claim root) and answered; it is not kept.
 // Usage: RalnevoServer.exe <data folder> [port]   (port 8765 by default, as the shipped configs name)
 namespace RalnevoServer
 {
@@ -78,6 +79,7 @@ namespace RalnevoServer
                 case "CorrellerEnvoyer": ConfirmReceived(request, machine, outs); break;
                 case "DemanderLot": HandOut(request, machine, Kinds[service], outs); break;
                 case "CorrellerDemander": ConfirmHandedOut(request, machine, outs); break;
+                case "TransmettreElctrDem": Send(context, 200, Transmit(request)); return;
                 default: throw new InvalidOperationException("Unknown operation " + service + "/" + op);
             }
             Send(context, 200, Reply(request, outs));
@@ -264,6 +266,30 @@ namespace RalnevoServer
         {
             string file = Path.Combine(data, "issued.txt");
             return File.Exists(file) ? Lines(file).Select(l => l.Split(new[] { ' ' }, 4)).ToArray() : new string[0][];
+        }
+
+        // ---- one claim by B2B ----
+
+        /// <summary>
+        /// Receives one claim XML: sta_recev 1 when it is well-formed and its root is a claim
+        /// (dem_paimt, dem_modif or dem_annu), 2 otherwise, with a French message saying why.
+        /// </summary>
+        static XDocument Transmit(XElement request)
+        {
+            XNamespace service = request.Name.Namespace;
+            string claim = request.Descendants().First(e => e.Name.LocalName == "ValContXmlDemRecu").Value;
+            string message = null;
+            try
+            {
+                string root = XElement.Parse(claim).Name.LocalName;
+                if (!new[] { "dem_paimt", "dem_modif", "dem_annu" }.Contains(root))
+                    message = "L'element racine " + root + " n'est pas une demande (dem_paimt, dem_modif ou dem_annu).";
+            }
+            catch (System.Xml.XmlException e) { message = "Le XML de la demande est mal forme: " + e.Message; }
+            var result = new XElement("resul_recev", new XElement("sta_recev", message == null ? "1" : "2"));
+            return Envelope(new XElement(service + "TransmettreElctrDemResponse", new XElement(service + "TransmettreElctrDemResult",
+                new XElement(Entete + "InfoMsgTrait", new XElement(Entete + "InfoMsgTrait", new XElement(Entete + "TxtMsgFran", message ?? "Demande recevable."))),
+                new XElement(service + "ResulRecev", result.ToString(SaveOptions.DisableFormatting)))));
         }
 
         // ---- messages ----
