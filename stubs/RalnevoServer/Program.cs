@@ -172,7 +172,7 @@ namespace RalnevoServer
             string agency = header == null ? null : (string)header.Element(Entete + "IdEntIntvnEchg");
             if (!Machines().Any(m => m[0] == machine && m[1] == agency))
             {
-                Error(outs, request, "La machine " + machine + " n'appartient pas a l'intervenant " + agency);
+                Error(outs, "La machine " + machine + " n'appartient pas a l'intervenant " + agency);
                 return null;
             }
             return agency;
@@ -182,7 +182,7 @@ namespace RalnevoServer
         {
             if (Agency(request, machine, outs) == null) return;
             outs["header"] = Next();
-            Error(outs, request, "");
+            Error(outs, "");
         }
 
         static void Receive(XElement request, string machine, Dictionary<string, object> outs)
@@ -191,13 +191,13 @@ namespace RalnevoServer
             if (agency == null) return;
             string name = Value(request, "_strNomFich") ?? (string)Param(request, "nom_fich");
             byte[] content = Convert.FromBase64String(Value(request, "_objFichierAttache") ?? Value(request, "_bytContFich") ?? "");
-            if (string.IsNullOrEmpty(name) || content.Length == 0) { Error(outs, request, "Fichier absent"); return; }
+            if (string.IsNullOrEmpty(name) || content.Length == 0) { Error(outs, "Fichier absent"); return; }
             string receipt = Next();
             string folder = Directory.CreateDirectory(Path.Combine(data, "received", agency)).FullName;
             File.WriteAllBytes(Path.Combine(folder, receipt + "_" + Path.GetFileName(name)), content);
             outs["_strAccRecep"] = receipt;
             outs["no_accu_recept"] = receipt;
-            Error(outs, request, "");
+            Error(outs, "");
         }
 
         static void ConfirmReceived(XElement request, string machine, Dictionary<string, object> outs)
@@ -208,11 +208,11 @@ namespace RalnevoServer
             string folder = Path.Combine(data, "received", agency);
             if (string.IsNullOrEmpty(receipt) || !Directory.Exists(folder) || !Directory.GetFiles(folder, receipt + "_*").Any())
             {
-                Error(outs, request, "Accuse de reception inconnu: " + receipt);
+                Error(outs, "Accuse de reception inconnu: " + receipt);
                 return;
             }
             File.AppendAllLines(Path.Combine(folder, "confirmed.txt"), new[] { receipt });
-            Error(outs, request, "");
+            Error(outs, "");
         }
 
         static void HandOut(XElement request, string machine, string kind, Dictionary<string, object> outs)
@@ -231,7 +231,7 @@ namespace RalnevoServer
                 outs["_strNomFich"] = outs["_strNoAccRecep"] = "";
                 outs["_objRetour"] = outs["_bytContFich"] = null;
                 outs["no_accu_recept"] = outs["nom_fich"] = "";
-                Error(outs, request, "");
+                Error(outs, "");
                 return;
             }
             string receipt = Next();
@@ -239,7 +239,7 @@ namespace RalnevoServer
             outs["_objRetour"] = outs["_bytContFich"] = File.ReadAllBytes(file.FullName);
             outs["_strNomFich"] = outs["nom_fich"] = file.Name;
             outs["_strNoAccRecep"] = outs["no_accu_recept"] = receipt;
-            Error(outs, request, "");
+            Error(outs, "");
         }
 
         static void ConfirmHandedOut(XElement request, string machine, Dictionary<string, object> outs)
@@ -251,7 +251,7 @@ namespace RalnevoServer
             var line = issued.FirstOrDefault(l => l[0] == receipt && l[1] == agency);
             if (line == null && !string.IsNullOrEmpty(receipt))
             {
-                Error(outs, request, "Accuse de reception inconnu: " + receipt);
+                Error(outs, "Accuse de reception inconnu: " + receipt);
                 return;
             }
             if (line != null)
@@ -259,7 +259,7 @@ namespace RalnevoServer
                 File.Delete(Path.Combine(data, "waiting", line[3]));
                 File.WriteAllLines(Path.Combine(data, "issued.txt"), issued.Where(l => l != line).Select(l => string.Join(" ", l)));
             }
-            Error(outs, request, "");
+            Error(outs, "");
         }
 
         static string[][] Issued()
@@ -339,7 +339,7 @@ namespace RalnevoServer
         /// Sets the error of the reply: the _strErreur or _CodeErreur member of 003's contracts, or the
         /// info_err of the XML string that 002's contracts return.
         /// </summary>
-        static void Error(Dictionary<string, object> outs, XElement request, string message)
+        static void Error(Dictionary<string, object> outs, string message)
         {
             outs["_strErreur"] = outs["_CodeErreur"] = message;
             outs["info_err"] = message;
