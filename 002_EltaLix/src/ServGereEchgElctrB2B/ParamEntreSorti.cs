@@ -23,7 +23,6 @@ namespace EltaLix.ServGereEchgElctrB2B {
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ParamEntre", Namespace="http://COD1_V4OutilBase_cpo/1")]
-    [System.Runtime.Serialization.KnownTypeAttribute(typeof(ParamTrnsmElctrDemEntre))]
     public class ParamEntre : object, System.ComponentModel.INotifyPropertyChanged {
         
         [field:System.NonSerializedAttribute()]
@@ -40,7 +39,6 @@ namespace EltaLix.ServGereEchgElctrB2B {
     [System.SerializableAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ParamSorti", Namespace="http://COD1_V4OutilBase_cpo/1")]
-    [System.Runtime.Serialization.KnownTypeAttribute(typeof(ParamSorti1))]
     public class ParamSorti : object, System.ComponentModel.INotifyPropertyChanged {
         
         private InfoMsgTrait[] infoMsgTraitField;
