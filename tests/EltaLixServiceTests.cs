@@ -91,6 +91,14 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void A_refused_fetch_tells_the_cause()
+        {
+            string name = "";
+            var error = Assert.Throws<Exception>(() => new TipiExplFileReceiver().RequestErrorFiles("12345", "M1", "wrong", folder, ref name));
+            Assert.Contains("401", error.Message);
+        }
+
+        [Fact]
         public void GenerateIdPw_returns_a_machine_that_then_works()
         {
             string id = "", password = "";
@@ -119,9 +127,12 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void B2B_gives_null_when_the_call_fails()
+        public void B2B_gives_null_when_the_call_fails_even_after_a_received_claim()
         {
-            Assert.Null(new B2bRfpDPSender().SendClaimFileXML("TIPI1", "tipi-secret", "M1", "wrong", "<dem_paimt/>"));
+            var sender = new B2bRfpDPSender();
+            Assert.Contains("<sta_recev>1</sta_recev>", sender.SendClaimFileXML("TIPI1", "tipi-secret", "M1", "machine-pw",
+                "<dem_paimt xmlns=\"urn:test:claims\"><control/></dem_paimt>"));
+            Assert.Null(sender.SendClaimFileXML("TIPI1", "tipi-secret", "M1", "wrong", "<dem_paimt/>"));
         }
     }
 }

@@ -42,9 +42,11 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void AttestationNumber_of_an_unknown_agency_throws()
+        public void AttestationNumber_of_a_new_agency_starts_at_one()
         {
-            Assert.Throws<NullReferenceException>(() => Utils.AttestationNumber(NewAgency()));
+            string agency = NewAgency();
+            Assert.Equal("0000001", Utils.AttestationNumber(agency));
+            Assert.Equal("0000002", Utils.AttestationNumber(agency));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using NLog;
 using EltaLix.ServGereEchgElctrB2B;
 using System;
+using System.ServiceModel;
 using System.Xml;
 
 namespace EltaLix
@@ -52,6 +53,7 @@ namespace EltaLix
 
             string strIdMachn = machineId;
             string strMdpMchn = machinePw;
+            strRecep = null;
 
             try
             {
@@ -75,8 +77,8 @@ namespace EltaLix
                 //- strReturn is strXMLsortie=<param><accu_recept_elect></accu_recept_elect></param>
                 //- InfoMsgTrait is a struct, not WCF standandard object.
                 ParamTrnsmElctrDemSorti paramSortie = svcEchgElctrB2BClient.TransmettreElctrDem(paramTrnsmElctrDemEntre);
-                // Kept in a field, so when the call fails this method returns whatever the
-                // previous call on the same instance received, or null on the first call.
+                // Kept in a field that is cleared at the start of each call, so when the call
+                // fails this method returns null.
                 strRecep = paramSortie.ResulRecev;
                 if (strRecep != null)
                 {
@@ -103,7 +105,7 @@ namespace EltaLix
                     if (paramSortie.InfoMsgTrait.Length > 0)
                         log.Debug("Further details: ParamTrnsmElctrDemSorti InfoMsgTrait message: {0}", paramSortie.InfoMsgTrait[0].TxtMsgFran);
                     // This exception is caught just below and only logged, so callers never see it
-                    // and receive the stale or null strRecep instead.
+                    // and receive the null strRecep instead.
                     throw (new Exception(s));
                 }
             }
@@ -121,9 +123,8 @@ namespace EltaLix
                 log.Info("Close the connection.");
                 if (svcEchgElctrB2BClient != null)
                 {
-                    // Close can itself throw on a faulted channel, and that exception would
-                    // replace the original failure.
-                    svcEchgElctrB2BClient.Close();
+                    // A faulted channel is aborted, since Close would throw on it.
+                    if (svcEchgElctrB2BClient.State == CommunicationState.Faulted) svcEchgElctrB2BClient.Abort(); else svcEchgElctrB2BClient.Close();
                 }
             }
             return strRecep;

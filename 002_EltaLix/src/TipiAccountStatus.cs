@@ -2,6 +2,7 @@ using NLog;
 using EltaLix.ServEchgLotFichECSortant;
 using System;
 using System.IO;
+using System.ServiceModel;
 using System.Xml;
 
 namespace EltaLix
@@ -89,9 +90,7 @@ namespace EltaLix
                     // it stays empty on any earlier failure.
                     strNoAccRecep = xmlDoc.GetElementsByTagName("no_accu_recept")[0].InnerText.Trim();//[no_accu_recept]
                     strNoFich = xmlDoc.GetElementsByTagName("nom_fich")[0].InnerText.Trim();//[nom_fich]
-                    // This message has no {0} placeholder, so the acknowledgement number is not
-                    // written to the log.
-                    log.Info("strNoAccRecep: ", strNoAccRecep);
+                    log.Info("strNoAccRecep: {0}", strNoAccRecep);
                     log.Debug("Account status file: " + strNoFich);
 
                     // Set before the file is written, so the caller gets the name even when no
@@ -128,7 +127,7 @@ namespace EltaLix
             {
                 // The client is closed before rethrowing, because the finally block below covers
                 // only the correlation step.
-                svcEtatCompteRALNEVO.Close();
+                if (svcEtatCompteRALNEVO.State == CommunicationState.Faulted) svcEtatCompteRALNEVO.Abort(); else svcEtatCompteRALNEVO.Close();
                 log.Debug("Error happens when calling <DemanderLot>: " + p.Message);
                 throw (p);
             }
@@ -165,7 +164,7 @@ namespace EltaLix
             }
             finally
             {
-                svcEtatCompteRALNEVO.Close();
+                if (svcEtatCompteRALNEVO.State == CommunicationState.Faulted) svcEtatCompteRALNEVO.Abort(); else svcEtatCompteRALNEVO.Close();
                 log.Info("Finally, close WCF client.");
             }
 

@@ -2,6 +2,7 @@ using NLog;
 using EltaLix.ServEchgLotFichDPSortant;
 using System;
 using System.IO;
+using System.ServiceModel;
 using System.Xml;
 
 namespace EltaLix
@@ -102,9 +103,8 @@ namespace EltaLix
                     // send back.
                     strNoAccRecep = xmlDoc.GetElementsByTagName("no_accu_recept")[0].InnerText.Trim();//[no_accu_recept]
                     strNoFich = xmlDoc.GetElementsByTagName("nom_fich")[0].InnerText.Trim();//[nom_fich]
-                    // These messages have no {0} placeholder, so the values are not logged.
-                    log.Info("strNoAccRecep: ", strNoAccRecep);
-                    log.Info("Name of file: ", strNoFich);
+                    log.Info("strNoAccRecep: {0}", strNoAccRecep);
+                    log.Info("Name of file: {0}", strNoFich);
 
                     // Set before writing, so the caller gets the name even when the file content
                     // is empty.
@@ -139,7 +139,7 @@ namespace EltaLix
             {
                 // The client is closed here, because the finally block below covers only the
                 // correlation step.
-                ServiceFichRecevRALNEVO.Close();
+                if (ServiceFichRecevRALNEVO.State == CommunicationState.Faulted) ServiceFichRecevRALNEVO.Abort(); else ServiceFichRecevRALNEVO.Close();
                 log.Debug("Error happens when calling <DemanderLot>: " + p.Message);
                 // Rethrowing p with "throw p" resets its stack trace to this line.
                 throw p;
@@ -176,7 +176,7 @@ namespace EltaLix
             {
                 // Runs on success or failure of the correlation step, leaving the client unusable
                 // for another call.
-                ServiceFichRecevRALNEVO.Close();
+                if (ServiceFichRecevRALNEVO.State == CommunicationState.Faulted) ServiceFichRecevRALNEVO.Abort(); else ServiceFichRecevRALNEVO.Close();
                 log.Info("Finally, close WCF client.");
             }
 

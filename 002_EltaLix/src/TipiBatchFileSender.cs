@@ -2,6 +2,7 @@ using NLog;
 using EltaLix.ServEchgLotFichDPEntrant;
 using System;
 using System.IO;
+using System.ServiceModel;
 using System.Xml;
 
 namespace EltaLix
@@ -107,7 +108,7 @@ namespace EltaLix
                 log.Debug("Error happens calling <<InitierEnvoi>>: " + p.Message);
                 // The client is closed before rethrowing, because the finally block below covers
                 // only the later steps.
-                svcDestinataireRALNEVO.Close();
+                if (svcDestinataireRALNEVO.State == CommunicationState.Faulted) svcDestinataireRALNEVO.Abort(); else svcDestinataireRALNEVO.Close();
                 throw p;
             }
 
@@ -170,7 +171,7 @@ namespace EltaLix
             finally
             {
                 // Runs after upload and correlation whether they succeed or fail.
-                svcDestinataireRALNEVO.Close();
+                if (svcDestinataireRALNEVO.State == CommunicationState.Faulted) svcDestinataireRALNEVO.Abort(); else svcDestinataireRALNEVO.Close();
                 log.Info("Finally close WCF client.");
             }
             // Returns the correlation reply.

@@ -2,6 +2,7 @@ using NLog;
 using EltaLix.ServEchgLotFichErrSortant;
 using System;
 using System.IO;
+using System.ServiceModel;
 using System.Xml;
 
 namespace EltaLix
@@ -100,9 +101,8 @@ namespace EltaLix
                     // send back.
                     strNoAccRecep = xmlDoc.GetElementsByTagName("no_accu_recept")[0].InnerText.Trim();//[no_accu_recept]
                     strNoFich = xmlDoc.GetElementsByTagName("nom_fich")[0].InnerText.Trim();//[nom_fich]
-                    // These messages have no {0} placeholder, so the values are not logged.
-                    log.Info("strNoAccRecep: ", strNoAccRecep);
-                    log.Info("Name of file: ", strNoFich);
+                    log.Info("strNoAccRecep: {0}", strNoAccRecep);
+                    log.Info("Name of file: {0}", strNoFich);
 
                     // Set before writing, so the caller gets the name even when no bytes came
                     // back.
@@ -136,11 +136,11 @@ namespace EltaLix
             {
                 // The client is closed here, because the finally block below covers only the
                 // correlation step.
-                svcLotFichErrorRALNEVO.Close();
+                if (svcLotFichErrorRALNEVO.State == CommunicationState.Faulted) svcLotFichErrorRALNEVO.Abort(); else svcLotFichErrorRALNEVO.Close();
                 log.Debug("Error happens when calling <DemanderLot>: " + p.Message);
-                // The new exception carries only the reply text; when the call itself failed
-                // xmlDoc is empty and the original message is lost.
-                throw new Exception(xmlDoc.InnerText);
+                // The new exception carries the original message and keeps the original as its
+                // inner exception.
+                throw new Exception(p.Message, p);
             }
 
             //CorrellerDemander()
@@ -176,7 +176,7 @@ namespace EltaLix
             {
                 // Runs on success or failure of the correlation step, leaving the client unusable
                 // for another call.
-                svcLotFichErrorRALNEVO.Close();
+                if (svcLotFichErrorRALNEVO.State == CommunicationState.Faulted) svcLotFichErrorRALNEVO.Abort(); else svcLotFichErrorRALNEVO.Close();
                 log.Info("Finally, close WCF client.");
             }
 

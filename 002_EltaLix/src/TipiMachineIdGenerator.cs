@@ -1,6 +1,7 @@
 using NLog;
 using EltaLix.ServGenerIdMachn;
 using System;
+using System.ServiceModel;
 
 namespace EltaLix
 {
@@ -100,7 +101,7 @@ namespace EltaLix
             }
             finally
             {
-                wsGenererIDMachine.Close();
+                if (wsGenererIDMachine.State == CommunicationState.Faulted) wsGenererIDMachine.Abort(); else wsGenererIDMachine.Close();
                 log.Info("Finally, close WCF client.");
             }
             // Empty on success, otherwise the error text from whichever step failed.

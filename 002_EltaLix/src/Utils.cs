@@ -7,6 +7,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net.Mime;
+using System.ServiceModel;
 using System.Text;
 using System.Xml;
 using System.Xml.Linq;
@@ -98,7 +99,7 @@ namespace EltaLix
             {
                 // This runs on success, on a failure message and on an exception, which leaves the
                 // client unusable for any later call on this instance.
-                wsActiverIdMachine.Close();
+                if (wsActiverIdMachine.State == CommunicationState.Faulted) wsActiverIdMachine.Abort(); else wsActiverIdMachine.Close();
                 log.Info("Finally, close WCF client.");
             }
             log.Info("Return value from calling: {0}", strWsReturn);
@@ -146,9 +147,14 @@ namespace EltaLix
                 var connectionString = BuildConnectionString();
                 using (var db = new RALNEVOPribevexEntities(connectionString))
                 {
-                    // If no row matches the agency, owner is null and the next line throws; the
-                    // catch block logs and rethrows it.
+                    // An agency with no row yet gets one, counting from 0.
                     var owner = db.AttestationNbrs.Where(b => b.AgencyId == AgencyId).FirstOrDefault();
+                    if (owner == null)
+                    {
+                        owner = new AttestationNbr();
+                        owner.AgencyId = AgencyId;
+                        db.AttestationNbrs.Add(owner);
+                    }
                     var num = 0;
                     // Seven-digit counter: after 9999999 it wraps to 1000000, not 0, so the padded
                     // value always has 7 significant digits once it passes 999999. For example 41
@@ -173,9 +179,8 @@ namespace EltaLix
             }
             catch (Exception ex)
             {
-                // Only InnerException is logged, which is blank for exceptions that have none,
-                // such as the null owner above.
-                log.Error("Error reading SQLite table <AttestationNbr>: " + ex.InnerException);
+                // The inner exception is logged when there is one, else the exception itself.
+                log.Error("Error reading SQLite table <AttestationNbr>: " + (ex.InnerException ?? ex));
                 throw;
             }
         }
@@ -216,7 +221,7 @@ namespace EltaLix
             }
             catch (Exception ex)
             {
-                log.Error("Error updating SQLite table <MachineIdPw>: " + ex.InnerException);
+                log.Error("Error updating SQLite table <MachineIdPw>: " + (ex.InnerException ?? ex));
                 throw;
             }
         }
