@@ -45,11 +45,18 @@ namespace BackEnd.Tests
         /// <summary>Runs a program to its end and returns all that it printed.</summary>
         public static string Run(string exe, string workDir, string args)
         {
+            int exitCode;
+            return Run(exe, workDir, args, out exitCode);
+        }
+
+        public static string Run(string exe, string workDir, string args, out int exitCode)
+        {
             using (var process = Start(exe, workDir, args))
             {
                 var error = process.StandardError.ReadToEndAsync();
                 string output = process.StandardOutput.ReadToEnd();
                 Assert.True(process.WaitForExit(120000), "the program did not end");
+                exitCode = process.ExitCode;
                 return output + error.Result;
             }
         }

@@ -83,9 +83,24 @@ namespace BackEnd.Tests
         public void Sendclaim_with_a_wrong_machine_password_is_refused()
         {
             File.WriteAllText(Path.Combine(work, "4313001.zip"), "claims");
-            string output = Run("-f sendclaim -a 12345 -d 777 -m M1 -p wrong -z 4313001.zip");
+            int exitCode;
+            string output = Programs.Run(Cmd, work, "-f sendclaim -a 12345 -d 777 -m M1 -p wrong -z 4313001.zip", out exitCode);
             Assert.Contains("Error happens calling <<InitierEnvoi>>", output);
+            Assert.Contains("ERROR VelneToCmd.Program Server Exception when sending claims file: There was an error", output);
+            Assert.Equal(1, exitCode);
             Assert.False(Directory.Exists(Path.Combine(server.Data, "received")));
+        }
+
+        [Theory]
+        [InlineData("-f newidpw -a 12345 -t TIPI1 -w tipi-secret", "NewMachineIdPw.txt", "getting new machine Id and password")]
+        [InlineData("-f newpw -a 12345 -m M1 -p machine-pw", "NewPw.txt", "update password")]
+        public void A_result_file_that_cannot_be_written_is_an_error(string args, string file, string what)
+        {
+            Directory.CreateDirectory(Path.Combine(work, file));
+            int exitCode;
+            string output = Programs.Run(Cmd, work, args, out exitCode);
+            Assert.Contains("ERROR VelneToCmd.Program Server Exception when " + what + ": ", output);
+            Assert.Equal(1, exitCode);
         }
 
         [Fact]

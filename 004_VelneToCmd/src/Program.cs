@@ -53,8 +53,7 @@ namespace VelneToCmd
                         Xenvoi SrvResult = new Xenvoi();
 
                         // Any exception from the service call or the file write is caught and
-                        // logged at Debug level. The program then ends normally with no console
-                        // output.
+                        // logged as an error with its message, and the program ends with exit code 1.
                         try {
                             result = SrvResult.SendFiles(options.AgencyId, options.DeveloperId, options.MachineId,
                                                          options.MachinePw, options.FileType, options.ZipFilePath);
@@ -63,8 +62,8 @@ namespace VelneToCmd
                         }
                         catch (Exception excpt)
                         {
-                            // Only the inner exception is passed to the log.
-                            log.Debug("Server Exception when sending claims file: {0}",excpt.InnerException);
+                            log.Error("Server Exception when sending claims file: {0}", excpt.Message);
+                            Environment.ExitCode = 1;
                         }
                     }
                 }
@@ -92,7 +91,8 @@ namespace VelneToCmd
                         }
                         catch (Exception excpt)
                         {
-                            log.Debug("Server Exception when requesting account status: {0}",excpt.InnerException);
+                            log.Error("Server Exception when requesting account status: {0}", excpt.Message);
+                            Environment.ExitCode = 1;
                         }
                     }
                 } 
@@ -120,7 +120,8 @@ namespace VelneToCmd
                         }
                         catch (Exception excpt)
                         {
-                            log.Debug("Server Exception when getting error files: {0}",excpt.InnerException);
+                            log.Error("Server Exception when getting error files: {0}", excpt.Message);
+                            Environment.ExitCode = 1;
                         }
                     }
                 }
@@ -152,7 +153,8 @@ namespace VelneToCmd
                         }
                         catch (Exception excpt)
                         {
-                            log.Debug("Server Exception when getting new machine Id and password: {0}",excpt.InnerException);
+                            log.Error("Server Exception when getting new machine Id and password: {0}", excpt.Message);
+                            Environment.ExitCode = 1;
                         }
                     }
                 }
@@ -180,7 +182,8 @@ namespace VelneToCmd
                         }
                         catch (Exception excpt)
                         {
-                            log.Debug("Server Exception when update password: {0}",excpt.InnerException);
+                            log.Error("Server Exception when update password: {0}", excpt.Message);
+                            Environment.ExitCode = 1;
                         }
                     }
                 }
