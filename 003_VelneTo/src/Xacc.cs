@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
+using System.ServiceModel;
 using System.Diagnostics;
 
 /**
@@ -112,6 +113,7 @@ namespace VelneTo
             catch (Exception ee)
             {
                 log.Debug("Error happens when calling <DemanderLot>: " + ee.Message);
+                if (svcEtatCompte.State == CommunicationState.Faulted) svcEtatCompte.Abort(); else svcEtatCompte.Close();
                 throw ee;
             }
 
@@ -142,7 +144,7 @@ namespace VelneTo
             {
                 //close WCF client
                 svcEtatCompte.Close();
-                // The client is closed after every run that reaches the confirmation, so an
+                // The client is closed here, or in the catch above when DemanderLot fails, so an
                 // instance supports a single RequestAccount call. A second call on the same
                 // instance fails because a closed WCF client cannot be reused.
                 log.Info("Finally, close WCF client.");

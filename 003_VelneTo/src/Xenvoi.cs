@@ -2,6 +2,7 @@ namespace VelneTo
 {
     using System;
     using System.Runtime.InteropServices;
+    using System.ServiceModel;
     using VelneTo.ServDestiDP;
 
     using NLog;
@@ -76,6 +77,7 @@ namespace VelneTo
             catch (Exception ex)
             {
                 log.Debug("Error happens calling <<InitierEnvoi>>: " + ex.Message);
+                if (svcDestinataire.State == CommunicationState.Faulted) svcDestinataire.Abort(); else svcDestinataire.Close();
                 throw ex;
 
             }
@@ -100,6 +102,7 @@ namespace VelneTo
             catch (Exception ex)
             {
                 log.Debug("Error happens calling EnvoyerLotFichier: " + ex.Message);
+                if (svcDestinataire.State == CommunicationState.Faulted) svcDestinataire.Abort(); else svcDestinataire.Close();
                 throw;
             }
 
@@ -129,7 +132,7 @@ namespace VelneTo
             finally
             {
                 // Runs only after the correlation step starts; an exception in an earlier step
-                // leaves the client unclosed.
+                // closes the client in that step's catch.
                 svcDestinataire.Close();
                 log.Info("Finally, close the WCF client");
             }

@@ -3,6 +3,7 @@ namespace VelneTo
     using VelneTo.ServDestiFichErr;
     using System;
     using System.Runtime.InteropServices;
+    using System.ServiceModel;
     using NLog;
     using System.IO;
 
@@ -96,6 +97,7 @@ namespace VelneTo
             catch (Exception ex)
             {
                 log.Debug("Error happens when calling <DemanderLot>: " + ex.Message);
+                if (svcFichierErreur.State == CommunicationState.Faulted) svcFichierErreur.Abort(); else svcFichierErreur.Close();
 
                 throw ex;
             }
