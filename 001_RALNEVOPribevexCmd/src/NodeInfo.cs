@@ -50,7 +50,7 @@ namespace RALNEVOPribevexCmd
                 }
                 Restricts = Restricts.TrimEnd(' ');
             }
-            string nodestring = word + Restricts;
+            string nodestring = Restricts == "" ? word : word + ", " + Restricts;
             return nodestring;
         }
     }

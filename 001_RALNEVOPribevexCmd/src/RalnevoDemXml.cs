@@ -161,6 +161,11 @@ namespace RALNEVOPribevexCmd
 
             // Need to call this to validate XSD Mapping succeed or not
             bool ok_schema = m_schema.IsLoaded();
+            if (!ok_schema)
+            {
+                m_log.Error("XSD file could not be loaded, Check the XSD file content.");
+                throw new Exception("XSD file could not be loaded, Check the XSD file content.");
+            }
 
             // Initialize the XSD diagram
             m_diagram.ElementsByName = m_schema.ElementsByName; // transfer the elements in the schema to the diagram
