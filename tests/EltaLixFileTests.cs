@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    /// <summary>002_EltaLix's file utilities and extensions.</summary>
+    /// <summary>EltaLix's file utilities and extensions.</summary>
     public class EltaLixFileTests
     {
         static readonly XNamespace Ns = "urn:claims";

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    /// <summary>002_EltaLix's web-service jobs against the stand-in, through the shipped config sections.</summary>
+    /// <summary>EltaLix's web-service jobs against the stand-in, through the shipped config sections.</summary>
     [Collection("stand-in")]
     public class EltaLixServiceTests
     {

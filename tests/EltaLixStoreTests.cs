@@ -6,7 +6,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    /// <summary>002_EltaLix's store (Utils over RALNEVOPribevex.db in the host's base directory).</summary>
+    /// <summary>EltaLix's store (Utils over RALNEVOPribevex.db in the host's base directory).</summary>
     public class EltaLixStoreTests
     {
         /// <summary>A new agency id for each test, so that tests share the one store file.</summary>

@@ -5,10 +5,10 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    /// <summary>001_RALNEVOPribevexCmd run as built on the claim schema and JSON files in data/claims.</summary>
+    /// <summary>RALNEVOPribevexCmd run as built on the claim schema and JSON files in data/claims.</summary>
     public class RalnevoPribevexCmdTests
     {
-        static readonly string Cmd = Programs.Exe("001_RALNEVOPribevexCmd", "RALNEVOPribevexCmd");
+        static readonly string Cmd = Programs.Exe("RALNEVOPribevexCmd", "RALNEVOPribevexCmd");
         static readonly string Data = Path.Combine(Programs.Root, "tests", "data", "claims");
         static readonly XNamespace Ns = "urn:test:claims";
         readonly string work = Programs.NewFolder();

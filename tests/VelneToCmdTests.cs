@@ -3,11 +3,11 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    /// <summary>004_VelneToCmd's start and its five functions, run as built against the stand-in.</summary>
+    /// <summary>VelneToCmd's start and its five functions, run as built against the stand-in.</summary>
     [Collection("stand-in")]
     public class VelneToCmdTests
     {
-        static readonly string Cmd = Programs.Exe("004_VelneToCmd", "VelneToCmd");
+        static readonly string Cmd = Programs.Exe("VelneToCmd", "VelneToCmd");
         readonly StandIn server;
         readonly string work = Programs.NewFolder();
 

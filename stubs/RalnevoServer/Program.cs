@@ -1,5 +1,5 @@
 // STAND-IN: replaces the outside RALNEVO web-service server, which can't be had here. It listens on
-// 127.0.0.1, reads the SOAP 1.1 requests that the client classes of 002_EltaLix and 003_VelneTo send,
+// 127.0.0.1, reads the SOAP 1.1 requests that the client classes of EltaLix and VelneTo send,
 // and answers in the form they read. Its whole state is plain files in the data folder:
 //   users.txt      agency users, one per line: <agency> <TIP-I id> <password>
 //   machines.txt   machines, one per line: <machine id> <agency> <password or -> <pending password or ->
@@ -319,7 +319,7 @@ namespace RalnevoServer
             return element == null || (string)element.Attribute(Xsi + "nil") == "true" ? null : element.Value;
         }
 
-        /// <summary>An element of the XML parameter string that 002's clients send in a request member.</summary>
+        /// <summary>An element of the XML parameter string that EltaLix's clients send in a request member.</summary>
         static XElement Param(XElement request, string name)
         {
             foreach (var member in request.Elements().Where(e => e.Value.TrimStart().StartsWith("<")))
@@ -336,8 +336,8 @@ namespace RalnevoServer
         }
 
         /// <summary>
-        /// Sets the error of the reply: the _strErreur or _CodeErreur member of 003's contracts, or the
-        /// info_err of the XML string that 002's contracts return.
+        /// Sets the error of the reply: the _strErreur or _CodeErreur member of VelneTo's contracts, or the
+        /// info_err of the XML string that EltaLix's contracts return.
         /// </summary>
         static void Error(Dictionary<string, object> outs, string message)
         {
@@ -348,7 +348,7 @@ namespace RalnevoServer
         /// <summary>
         /// The reply echoes the request's members in their order, each with its new value: the header
         /// with the exchange number, the listed values, and for a member that carries an XML string
-        /// (002's _strXmlSortie or _strXmlSorti) a &lt;sortie&gt; document of the listed XML values.
+        /// (EltaLix's _strXmlSortie or _strXmlSorti) a &lt;sortie&gt; document of the listed XML values.
         /// </summary>
         static XDocument Reply(XElement request, Dictionary<string, object> outs)
         {
