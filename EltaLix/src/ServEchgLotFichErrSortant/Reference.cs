@@ -1,4 +1,51 @@
 namespace EltaLix.ServEchgLotFichErrSortant {
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(WrapperName="DemanderLot", WrapperNamespace="http://www.ralnevo.gouv.qc.ca/OPX2_ServEchgLotFichDP_svc/1", IsWrapped=true)]
+    public class DemanderLotRequest {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.ralnevo.gouv.qc.ca/OPX2_ServEchgLotFichDP_svc/1", Order=0)]
+        public string _strXmlSortie;
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.ralnevo.gouv.qc.ca/OPX2_ServEchgLotFichDP_svc/1", Order=1)]
+        public EltaLix.ServEchgLotFichErrSortant.EnteteRALNEVO _objEnteteRalnevo;
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.ralnevo.gouv.qc.ca/OPX2_ServEchgLotFichDP_svc/1", Order=2)]
+        public byte[] _bytContFich;
+        
+        public DemanderLotRequest() {
+        }
+        
+        public DemanderLotRequest(string _strXmlSortie, EltaLix.ServEchgLotFichErrSortant.EnteteRALNEVO _objEnteteRalnevo, byte[] _bytContFich) {
+            this._strXmlSortie = _strXmlSortie;
+            this._objEnteteRalnevo = _objEnteteRalnevo;
+            this._bytContFich = _bytContFich;
+        }
+    }
+    
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.MessageContractAttribute(WrapperName="DemanderLotResponse", WrapperNamespace="http://www.ralnevo.gouv.qc.ca/OPX2_ServEchgLotFichDP_svc/1", IsWrapped=true)]
+    public class DemanderLotResponse {
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.ralnevo.gouv.qc.ca/OPX2_ServEchgLotFichDP_svc/1", Order=0)]
+        public string _strXmlSortie;
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.ralnevo.gouv.qc.ca/OPX2_ServEchgLotFichDP_svc/1", Order=1)]
+        public EltaLix.ServEchgLotFichErrSortant.EnteteRALNEVO _objEnteteRalnevo;
+        
+        [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.ralnevo.gouv.qc.ca/OPX2_ServEchgLotFichDP_svc/1", Order=2)]
+        public byte[] _bytContFich;
+        
+        public DemanderLotResponse() {
+        }
+        
+        public DemanderLotResponse(string _strXmlSortie, EltaLix.ServEchgLotFichErrSortant.EnteteRALNEVO _objEnteteRalnevo, byte[] _bytContFich) {
+            this._strXmlSortie = _strXmlSortie;
+            this._objEnteteRalnevo = _objEnteteRalnevo;
+            this._bytContFich = _bytContFich;
+        }
+    }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
