@@ -51,8 +51,6 @@ namespace EltaLix
             log.Debug("User Id={0}", psRalnevoUserId);
             XmlDocument xmlDoc = new XmlDocument();
 
-            string strIdMachn = machineId;
-            string strMdpMchn = machinePw;
             strRecep = null;
 
             try
@@ -64,8 +62,8 @@ namespace EltaLix
                 svcEchgElctrB2BClient = new ServGereEchgElctrB2B.ServGereEchgElctrB2BClient("BasicHttpBinding_IServGereEchgelctrB2B");
 
                 // Put the user and password values into the client's Credentials
-                svcEchgElctrB2BClient.ClientCredentials.UserName.UserName = strIdMachn;
-                svcEchgElctrB2BClient.ClientCredentials.UserName.Password = strMdpMchn;
+                svcEchgElctrB2BClient.ClientCredentials.UserName.UserName = machineId;
+                svcEchgElctrB2BClient.ClientCredentials.UserName.Password = machinePw;
 
                 // Prepare the request object "param"
                 paramTrnsmElctrDemEntre = new ParamTrnsmElctrDemEntre();
@@ -106,7 +104,7 @@ namespace EltaLix
                         log.Debug("Further details: ParamTrnsmElctrDemSorti InfoMsgTrait message: {0}", paramSortie.InfoMsgTrait[0].TxtMsgFran);
                     // This exception is caught just below and only logged, so callers never see it
                     // and receive the null strRecep instead.
-                    throw (new Exception(s));
+                    throw new Exception(s);
                 }
             }
             catch (Exception p)

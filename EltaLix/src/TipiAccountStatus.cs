@@ -55,21 +55,17 @@ namespace EltaLix
             log.Debug("Service URI={0}", svcEtatCompteRALNEVO.Endpoint.Address.ToString());
             log.Debug("Agency Id={0}, MachineId={1}, Path={2}", psAgcyId, psMachId, psPath);
 
-            string strNo = psAgcyId;
-            objEnteteRALNEVO.IdEntIntvnEchg = strNo;
+            objEnteteRALNEVO.IdEntIntvnEchg = psAgcyId;
             // NT is the participant type sent in the header together with the agency id.
             objEnteteRALNEVO.TypEntIntvnEchg = "NT";
 
-            string strUtil = psMachId;
-            string strMdp = psMachPw;
-
-            svcEtatCompteRALNEVO.ClientCredentials.UserName.UserName = strUtil;
-            svcEtatCompteRALNEVO.ClientCredentials.UserName.Password = strMdp;
+            svcEtatCompteRALNEVO.ClientCredentials.UserName.UserName = psMachId;
+            svcEtatCompteRALNEVO.ClientCredentials.UserName.Password = psMachPw;
 
             string strNoAccRecep = "";
             string strXmlSortie = "";
             byte[] bFich = null;
-            string strNoFich = "";
+            string strNomFich = "";
 
 
             // Load the return result DemanderLot() into XMLDocument
@@ -89,13 +85,13 @@ namespace EltaLix
                     // The acknowledgement number read here is needed by CorrellerDemander below;
                     // it stays empty on any earlier failure.
                     strNoAccRecep = xmlDoc.GetElementsByTagName("no_accu_recept")[0].InnerText.Trim();//[no_accu_recept]
-                    strNoFich = xmlDoc.GetElementsByTagName("nom_fich")[0].InnerText.Trim();//[nom_fich]
+                    strNomFich = xmlDoc.GetElementsByTagName("nom_fich")[0].InnerText.Trim();//[nom_fich]
                     log.Info("strNoAccRecep: {0}", strNoAccRecep);
-                    log.Debug("Account status file: " + strNoFich);
+                    log.Debug("Account status file: " + strNomFich);
 
                     // Set before the file is written, so the caller gets the name even when no
                     // bytes came back.
-                    psFile = strNoFich; //For return file name to caller of this method.
+                    psFile = strNomFich; //For return file name to caller of this method.
 
                     if (objEnteteRALNEVO != null && !string.IsNullOrEmpty(objEnteteRALNEVO.NoEchgFich))
                     {
@@ -108,9 +104,9 @@ namespace EltaLix
                         // CreateNew throws when the file already exists, so downloading the same
                         // name twice fails rather than overwriting it.
                         using (FileStream oFileStream = new FileStream(psPath + Path.DirectorySeparatorChar 
-                                                        + strNoFich, FileMode.CreateNew))
+                                                        + strNomFich, FileMode.CreateNew))
                         {
-                            log.Info("Write file into: {0}", psPath + Path.DirectorySeparatorChar + strNoFich);
+                            log.Info("Write file into: {0}", psPath + Path.DirectorySeparatorChar + strNomFich);
                             oFileStream.Write(bFich, 0, bFich.Length);
                             oFileStream.Flush();
                             oFileStream.Close();
@@ -129,7 +125,7 @@ namespace EltaLix
                 // only the correlation step.
                 if (svcEtatCompteRALNEVO.State == CommunicationState.Faulted) svcEtatCompteRALNEVO.Abort(); else svcEtatCompteRALNEVO.Close();
                 log.Debug("Error happens when calling <DemanderLot>: " + p.Message);
-                throw (p);
+                throw p;
             }
 
             //CorrellerDemander()
@@ -160,7 +156,7 @@ namespace EltaLix
                 // gets logged.
                 log.Debug(xmlDoc.InnerText);
                 log.Debug("Error happens when calling <CorrellerDemander>: " + p.Message);
-                throw (p);
+                throw p;
             }
             finally
             {

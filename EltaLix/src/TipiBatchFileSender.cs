@@ -68,11 +68,8 @@ namespace EltaLix
             objEnteteRALNEVO.TypEntIntvnEchg = "NT";
 
             //String for user authentication in WCF Client NoIdMachine and MdpMachine
-            string strIdMachn = psMachId;
-            string strMdpMchn = psMachPw;
-
-            svcDestinataireRALNEVO.ClientCredentials.UserName.UserName = strIdMachn;
-            svcDestinataireRALNEVO.ClientCredentials.UserName.Password = strMdpMchn;
+            svcDestinataireRALNEVO.ClientCredentials.UserName.UserName = psMachId;
+            svcDestinataireRALNEVO.ClientCredentials.UserName.Password = psMachPw;
 
             //Initial the return values. 
             string strXmlSortie = "";
@@ -114,13 +111,12 @@ namespace EltaLix
 
             //EnvoyerLotFichier()
             string sParam = "<param><nom_fich>" + psXMLzip + "</nom_fich></param>";
-            string psFichier = psXMLzip;
             try
             {
-                log.Info("Attacher un fichier: " + psFichier);
+                log.Info("Attacher un fichier: " + psXMLzip);
                 // The whole file is read into memory; a missing file throws before anything is
                 // sent.
-                svcDestinataireRALNEVO.EnvoyerLotFichier(sParam, File.ReadAllBytes(psFichier), ref strXmlSortie, ref objEnteteRALNEVO);
+                svcDestinataireRALNEVO.EnvoyerLotFichier(sParam, File.ReadAllBytes(psXMLzip), ref strXmlSortie, ref objEnteteRALNEVO);
                 xmlDoc.LoadXml(strXmlSortie);
                 if (string.IsNullOrEmpty(xmlDoc.GetElementsByTagName("info_err")[0].InnerText.Trim()))
                 {

@@ -64,24 +64,20 @@ namespace EltaLix
             log.Debug("Agency Id={0}, MachineId={1}, Path={2}", psAgcyId, psMachId, psPath);
 
             //String for DemanderLot()
-            string strNoIntv = psAgcyId;
-            objEnteteRALNEVO.IdEntIntvnEchg = strNoIntv;
+            objEnteteRALNEVO.IdEntIntvnEchg = psAgcyId;
             // NT is the participant type sent in the header together with the agency id.
             objEnteteRALNEVO.TypEntIntvnEchg = "NT";
 
             //String for user authentication in WCF Client NoIdMachine and MdpMachine
-            string strIdMachn = psMachId;
-            string strMdpMchn = psMachPw;
-
-            svcLotFichErrorRALNEVO.ClientCredentials.UserName.UserName = strIdMachn;
-            svcLotFichErrorRALNEVO.ClientCredentials.UserName.Password = strMdpMchn;
+            svcLotFichErrorRALNEVO.ClientCredentials.UserName.UserName = psMachId;
+            svcLotFichErrorRALNEVO.ClientCredentials.UserName.Password = psMachPw;
 
             //Initial the return values. 
             string strNoAccRecep =""; 
             string strXmlSortie = "";
             byte[] bFich = null;
 
-            string strNoFich = "";
+            string strNomFich = "";
 
             //Load the return result DemanderLot() into XMLDocument
             XmlDocument xmlDoc = new XmlDocument();
@@ -100,13 +96,13 @@ namespace EltaLix
                     // The acknowledgement number read here is what the correlation step below must
                     // send back.
                     strNoAccRecep = xmlDoc.GetElementsByTagName("no_accu_recept")[0].InnerText.Trim();//[no_accu_recept]
-                    strNoFich = xmlDoc.GetElementsByTagName("nom_fich")[0].InnerText.Trim();//[nom_fich]
+                    strNomFich = xmlDoc.GetElementsByTagName("nom_fich")[0].InnerText.Trim();//[nom_fich]
                     log.Info("strNoAccRecep: {0}", strNoAccRecep);
-                    log.Info("Name of file: {0}", strNoFich);
+                    log.Info("Name of file: {0}", strNomFich);
 
                     // Set before writing, so the caller gets the name even when no bytes came
                     // back.
-                    psFile = strNoFich; //For return file name to caller of this method.
+                    psFile = strNomFich; //For return file name to caller of this method.
 
                     if (objEnteteRALNEVO != null && !string.IsNullOrEmpty(objEnteteRALNEVO.NoEchgFich))
                     {
@@ -117,9 +113,9 @@ namespace EltaLix
                     if (bFich != null && bFich.Length > 0)
                     {
                         // CreateNew throws when the file already exists.
-                        using (FileStream oFileStream = new FileStream(psPath + Path.DirectorySeparatorChar + strNoFich, FileMode.CreateNew))
+                        using (FileStream oFileStream = new FileStream(psPath + Path.DirectorySeparatorChar + strNomFich, FileMode.CreateNew))
                         {
-                            log.Info("Write file into: {0}", psPath + Path.DirectorySeparatorChar + strNoFich);
+                            log.Info("Write file into: {0}", psPath + Path.DirectorySeparatorChar + strNomFich);
                             oFileStream.Write(bFich, 0, bFich.Length);
                             oFileStream.Flush();
                             oFileStream.Close();

@@ -42,16 +42,10 @@ namespace EltaLix
             //infoError:"Outputting error code of next calling stpe:ConfirmerGenerationIDMachine";
             string _infoError = "";
 
-            string _strNoIntervenant = psAgcyId;
-
-            string strUtilisateur = psRalnevoUserId;
-
-            string strMotDePasse = psRALNEVOPw;
-
             // Authenticates with the agency user account, not with machine credentials, which do
             // not exist yet.
-            this.wsGenererIDMachine.ClientCredentials.UserName.UserName = strUtilisateur;
-            this.wsGenererIDMachine.ClientCredentials.UserName.Password = strMotDePasse;
+            this.wsGenererIDMachine.ClientCredentials.UserName.UserName = psRalnevoUserId;
+            this.wsGenererIDMachine.ClientCredentials.UserName.Password = psRALNEVOPw;
             log.Debug("Service URI={0}", this.wsGenererIDMachine.Endpoint.Address.ToString());
 
             //Variables for the calling wsGenererIDMachine.GenererIDMachine
@@ -63,7 +57,7 @@ namespace EltaLix
                 log.Debug("_strNoIntervenant:{0}, strUtilisateur:{1}", psAgcyId, psRalnevoUserId);
                 // Fills _infoError on failure; an empty string means the new id and password were
                 // issued.
-                this.wsGenererIDMachine.GenererIDMachine(ref _infoError, _strNoIntervenant, strUtilisateur, strMotDePasse, ref _strNoNveMachnID, ref _strMDPNve);
+                this.wsGenererIDMachine.GenererIDMachine(ref _infoError, psAgcyId, psRalnevoUserId, psRALNEVOPw, ref _strNoNveMachnID, ref _strMDPNve);
                 // Equals throws if the service set _infoError to null.
                 if (_infoError.Equals(string.Empty))
                 {
@@ -71,7 +65,7 @@ namespace EltaLix
                     log.Info("Got new machine Id:{0}", _strNoNveMachnID);
                     // The generated pair takes effect only after this confirmation; without it the
                     // id is never handed back to the caller.
-                    wsGenererIDMachine.ConfirmerGenerationIDMachine(ref _infoError, _strNoIntervenant, _strNoNveMachnID, _strMDPNve);
+                    wsGenererIDMachine.ConfirmerGenerationIDMachine(ref _infoError, psAgcyId, _strNoNveMachnID, _strMDPNve);
 
                     if (_infoError.Equals(string.Empty))
                     {

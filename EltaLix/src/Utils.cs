@@ -47,9 +47,6 @@ namespace EltaLix
         {
             log.Debug("Agency Id={0}, MachineId={1}", psAgcyId, psMachId);
             string strWsReturn = "";
-            var locAgyId = psAgcyId;
-            var locMchnId = psMachId;
-            var locMchnOldPw = psMachPwOld;
             // The proposed password is copied locally, so psMachPwNew changes only after both
             // calls succeed; on any failure the caller keeps its original value.
             var locPwNew = psMachPwNew;
@@ -61,7 +58,7 @@ namespace EltaLix
                 wsActiverIdMachine.ClientCredentials.UserName.Password = psRalnevoPw;
                 // ActiverIDMachine writes its status into strWsReturn and the issued password into
                 // locPwNew; an empty status means the activation step succeeded.
-                wsActiverIdMachine.ActiverIDMachine(ref strWsReturn, locAgyId, locMchnId, locMchnOldPw, ref locPwNew);
+                wsActiverIdMachine.ActiverIDMachine(ref strWsReturn, psAgcyId, psMachId, psMachPwOld, ref locPwNew);
 
                 if (strWsReturn.Equals(string.Empty))    //update ok we get new password (locPwNew). However, this new password not confirmed yet
                 {
@@ -71,7 +68,7 @@ namespace EltaLix
                     // returned message is not empty and the new password is not handed back, so
                     // the caller should keep the old one.
                     wsActiverIdMachine.ConfirmerActivationIdMachine(ref strWsReturn,
-                                                  locAgyId, locMchnId, locMchnOldPw, locPwNew);
+                                                  psAgcyId, psMachId, psMachPwOld, locPwNew);
 
                     if (strWsReturn.Equals(string.Empty))  //Password confirmed
                     {
@@ -155,7 +152,6 @@ namespace EltaLix
                         owner.AgencyId = AgencyId;
                         db.AttestationNbrs.Add(owner);
                     }
-                    var num = 0;
                     // Seven-digit counter: after 9999999 it wraps to 1000000, not 0, so the padded
                     // value always has 7 significant digits once it passes 999999. For example 41
                     // becomes 42, shown as "0000042".
@@ -167,9 +163,8 @@ namespace EltaLix
                     {
                         owner.Count += 1;
                     }
-                    num = (int)owner.Count;
 
-                    result = num.ToString().PadLeft(7, '0');
+                    result = owner.Count.ToString().PadLeft(7, '0');
                     // The incremented count is saved before the number is returned, so each call
                     // uses up one number even if the caller later fails to send it.
                     db.SaveChanges();
@@ -210,7 +205,7 @@ namespace EltaLix
                     {
                         // Throwing here is caught by the handler below, logged and rethrown to the
                         // caller.
-                        throw new Exception(string.Format("No machine id was found: AgencyId={0}; MachineId={1}", agencyId, machineId).ToString());
+                        throw new Exception(string.Format("No machine id was found: AgencyId={0}; MachineId={1}", agencyId, machineId));
                     }
                     log.Info("Update password for machine Id={0}", machineId);
                     mch.MachineId = machineId;
@@ -342,21 +337,21 @@ namespace EltaLix
             // the same invoice numbers.
             var date = DateTime.Now.ToString("yyyyMMddHHmmssff");
 
-            var element = XDocument.Load(Path.GetFullPath(xmlFullName));
+            var xml = XDocument.Load(Path.GetFullPath(xmlFullName));
 
-            var lst = element.Descendants(ns + "no_fact_ext").Select(item => item).ToList();
+            var lst = xml.Descendants(ns + "no_fact_ext").ToList();
             int i = 1;
             foreach (var item in lst)
             {
                 // Each no_fact_ext gets a unique number in document order, for example agency 123
                 // gives "123_2024010112300512-1", then "-2", and so on.
-                item.Value = agencyId + "_" + date + "-" + (i).ToString();
+                item.Value = agencyId + "_" + date + "-" + i.ToString();
                 i++;
             }
 
             // The XML file itself is rewritten before zipping, so the zip holds the stamped
             // numbers and the source file keeps them.
-            element.Save(Path.GetFullPath(xmlFullName));
+            xml.Save(Path.GetFullPath(xmlFullName));
 
             using (ZipArchive archive = ZipFile.Open(zipFileName, ZipArchiveMode.Create))
             {
@@ -433,11 +428,11 @@ namespace EltaLix
                 throw new ArgumentException("Path not exits! " + path);
             }
 
-            XmlSerializer sErial = new XmlSerializer(t);
+            XmlSerializer serializer = new XmlSerializer(t);
             // StreamWriter creates or overwrites the file, encoded as UTF-8.
             using (StreamWriter fileDs = new StreamWriter(path + Path.DirectorySeparatorChar + fileName))
             {
-                sErial.Serialize(fileDs, o);
+                serializer.Serialize(fileDs, o);
             }
             log.Info("Object is serialized into file {0}.", path + Path.DirectorySeparatorChar + fileName);
         }
@@ -458,7 +453,7 @@ namespace EltaLix
 
             // Every no_attes element in the namespace gets the same value; if there are none, the
             // file is still saved unchanged.
-            var lst = xml.Descendants(ns + "no_attes").Select(item => item).ToList();
+            var lst = xml.Descendants(ns + "no_attes").ToList();
             foreach (var item in lst)
             {
                 item.Value = no_attes;
@@ -479,7 +474,7 @@ namespace EltaLix
             var xml = XDocument.Load(Path.GetFullPath(xmlPath));
 
             // Every no_trnsm element in the namespace gets the same transmission number.
-            var lst = xml.Descendants(ns + "no_trnsm").Select(item => item).ToList();
+            var lst = xml.Descendants(ns + "no_trnsm").ToList();
             foreach (var item in lst)
             {
                 item.Value = no_trnsm;
