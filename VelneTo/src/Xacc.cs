@@ -52,19 +52,13 @@ namespace VelneTo
             // The password is masked so that it never reaches the log.
             log.Debug("Agency Id={0}, DeveloperId={1}, MachineId={2}, MachinePw={3}, FileFormat={4}", psAgcyId, psDeveloperId, psMachId, "********", psFileFormat);
 
-            string sAgcyId = psAgcyId; //("IdEntIntvnEchg", "Réfère à l’agence du MSSS ou sera adressé le compte rendu. Le champ est fixé dans le programme et sera toujours « 2 », indiquant le MSSS.")
-            string sDeveloperId = psDeveloperId; //("NoDevprLogcl", "Réfère à un numéro de fournisseur RALNEVO, le SCIA en l’occurrence. L'utilisateur (notaire ou professionnel du droit) doit choisir un éditeur à la  liste déroulante puis saisir un nom de domaine lorsque demandé par l'application.")
+            objEnteteRALNEVO.IdEntIntvnEchg = psAgcyId; //("IdEntIntvnEchg", "Réfère à l’agence du MSSS ou sera adressé le compte rendu. Le champ est fixé dans le programme et sera toujours « 2 », indiquant le MSSS.")
+            objEnteteRALNEVO.NoDevprLogcl = psDeveloperId; //("NoDevprLogcl", "Réfère à un numéro de fournisseur RALNEVO, le SCIA en l’occurrence. L'utilisateur (notaire ou professionnel du droit) doit choisir un éditeur à la  liste déroulante puis saisir un nom de domaine lorsque demandé par l'application.")
 
-            objEnteteRALNEVO.IdEntIntvnEchg = sAgcyId;
-            objEnteteRALNEVO.NoDevprLogcl = sDeveloperId;
+            svcEtatCompte.ClientCredentials.UserName.UserName = psMachId; // ("UserName", "The login for machine")
+            svcEtatCompte.ClientCredentials.UserName.Password = psMachPw; // ("UserPass", "The password for machine")
 
-            string sMachId = psMachId; // ("UserName", "The login for machine")
-            string sMachPw = psMachPw; // ("UserPass", "The password for machine")
-            svcEtatCompte.ClientCredentials.UserName.UserName = sMachId;
-            svcEtatCompte.ClientCredentials.UserName.Password = sMachPw;
-
-            string sNomFichErr = "";  //("NomFichErr", "Nom du fichier de retour qui a été  produit lorsque le traitement par la RALNEVO a généré une ou  plusieurs erreurs")
-            string sTypFormeFichEchg = psFileFormat; //("TypFormeFichEchg", "Type de forme de fichier d’échange : « A » = ASCII;  « Z » = ZIP")
+            string sNomFich = "";  //("NomFich", "Nom du fichier de retour")
             string sErreur = "";
             byte[] retour = null;
 
@@ -74,7 +68,8 @@ namespace VelneTo
                 // DemanderLot replaces objEnteteRALNEVO and strNoAccRecep by reference, and
                 // CorrellerDemander below sends both back. This call must therefore run first, and
                 // the header it returns must not be reset between the two calls.
-                svcEtatCompte.DemanderLot(ref objEnteteRALNEVO, sTypFormeFichEchg, ref retour, ref sNomFichErr, ref strNoAccRecep, ref sErreur);
+                //("TypFormeFichEchg", "Type de forme de fichier d’échange : « A » = ASCII;  « Z » = ZIP")
+                svcEtatCompte.DemanderLot(ref objEnteteRALNEVO, psFileFormat, ref retour, ref sNomFich, ref strNoAccRecep, ref sErreur);
 
                 //The number of sequence for confirming
                 if (null != objEnteteRALNEVO && !String.IsNullOrEmpty(objEnteteRALNEVO.NoEchgFich))
@@ -84,7 +79,7 @@ namespace VelneTo
                 }
 
                 //keep only the file name part of the name returned by the service
-                sNomFichErr = Path.GetFileName(sNomFichErr);
+                sNomFich = Path.GetFileName(sNomFich);
 
                 // Nothing is written when the service returns no bytes, but psZip is still set to
                 // the returned name, which may be empty.
@@ -94,21 +89,21 @@ namespace VelneTo
                     // download is never overwritten. The file goes in the current working
                     // directory because the path was stripped to its file name above. An empty
                     // name with data present makes the FileStream constructor throw.
-                    using (FileStream fs = new FileStream(sNomFichErr, FileMode.CreateNew))
+                    using (FileStream fs = new FileStream(sNomFich, FileMode.CreateNew))
                     {
-                        log.Info("Write file under this name:{0}", sNomFichErr);
+                        log.Info("Write file under this name:{0}", sNomFich);
                         fs.Write(retour, 0, retour.Length);
                         fs.Flush();
                         fs.Close();
                     }// end using
 
                     //show billing file received
-                    log.Debug("Account status file: " + sNomFichErr);
+                    log.Debug("Account status file: " + sNomFich);
                 }
 
                 // psZip is assigned only when the download succeeds. If an exception is thrown,
                 // the caller's value is left unchanged.
-                psZip = sNomFichErr;
+                psZip = sNomFich;
             }
             catch (Exception ee)
             {

@@ -24,7 +24,7 @@ namespace VelneTo
         private string strNoAccRecep = null;
 
         /// <summary>
-        /// 1) Initialize class values
+        /// Initialize class values
         /// </summary>
         public Xenvoi()
         {
@@ -48,18 +48,14 @@ namespace VelneTo
                       psFileFormat,
                       psXMLzip
                       );
-            string agentId = psAgcyId;
-            string devId = psDeveloperId;
             // The header carries the agency and developer ids on every call, and each call may
             // replace it through ref, so the same object is passed along in order.
-            objEnteteRALNEVO.IdEntIntvnEchg = agentId;
-            objEnteteRALNEVO.NoDevprLogcl = devId;
+            objEnteteRALNEVO.IdEntIntvnEchg = psAgcyId;
+            objEnteteRALNEVO.NoDevprLogcl = psDeveloperId;
 
-            string machineId = psMachId;
-            string machinePw = psMachPw;
             // Credentials must be set before the first call; the channel opens on that call.
-            svcDestinataire.ClientCredentials.UserName.UserName = machineId;
-            svcDestinataire.ClientCredentials.UserName.Password = machinePw;
+            svcDestinataire.ClientCredentials.UserName.UserName = psMachId;
+            svcDestinataire.ClientCredentials.UserName.Password = psMachPw;
 
             string strErrors = "";
             try
@@ -82,13 +78,11 @@ namespace VelneTo
 
             }
 
-            string strFichierXMLZip = psXMLzip;
-            string strTypeFichier = psFileFormat;
             try
             {
                 // Only the file name is sent, not the local path, and the whole zip is read into
                 // memory at once.
-                svcDestinataire.EnvoyerLotFichier(strTypeFichier, Path.GetFileName(strFichierXMLZip), File.ReadAllBytes(strFichierXMLZip),
+                svcDestinataire.EnvoyerLotFichier(psFileFormat, Path.GetFileName(psXMLzip), File.ReadAllBytes(psXMLzip),
                                                     ref strNoAccRecep, ref objEnteteRALNEVO, ref strErrors);
                 if (strErrors == "")
                 {

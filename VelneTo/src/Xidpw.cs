@@ -24,36 +24,32 @@ namespace VelneTo
         {
             log.Debug("Agency Id={0}, TIP-I Id={1}", psAgcyId, psTipiId);
             var sRetour = "";
-            String _strNoIntervenant = psAgcyId;
-
-            String _strUtilisateur = psTipiId;
-            String _strMotDePasse = psTipiPw;
             // Credentials are set on the shared client before the call; they also travel as plain
             // arguments to GenererIDMachine.
-            wsGenererIDMachine.ClientCredentials.UserName.UserName = _strUtilisateur;
-            wsGenererIDMachine.ClientCredentials.UserName.Password = _strMotDePasse;
-            string strNoGenre = "";
-            string strLotIP = "";
+            wsGenererIDMachine.ClientCredentials.UserName.UserName = psTipiId;
+            wsGenererIDMachine.ClientCredentials.UserName.Password = psTipiPw;
+            string strIDMachine = "";
+            string strMotDePasseMachine = "";
 
             try
             {
                 log.Debug("_strNoIntervenant:{0}, strUtilisateur:{1}", psAgcyId, psTipiId);
-                wsGenererIDMachine.GenererIDMachine(ref sRetour, _strNoIntervenant, _strUtilisateur, _strMotDePasse, ref strNoGenre, ref strLotIP);
+                wsGenererIDMachine.GenererIDMachine(ref sRetour, psAgcyId, psTipiId, psTipiPw, ref strIDMachine, ref strMotDePasseMachine);
                 if (sRetour.Equals(string.Empty)) // after step GenererIDMachine
                 {
-                    log.Info("Got new machine Id:{0} and new machine password", strNoGenre);
+                    log.Info("Got new machine Id:{0} and new machine password", strIDMachine);
 
                     // Confirmation is only attempted when generation returned an empty code, and
                     // it reuses the same sRetour, so the caller sees whichever step failed first.
-                    wsGenererIDMachine.ConfirmerGenerationIDMachine(ref sRetour, _strNoIntervenant, strNoGenre, strLotIP);
+                    wsGenererIDMachine.ConfirmerGenerationIDMachine(ref sRetour, psAgcyId, strIDMachine, strMotDePasseMachine);
                     if (sRetour.Equals(string.Empty)) // after step ConfirmerGenerationIDMachine
                     {
                         log.Debug("New machine Id and new machine password are confirmed from server!");
                        
                         // The ref outputs are assigned only when both steps return empty; on any
                         // error they keep the caller's original values.
-                        psMachId = strNoGenre;
-                        psMachPw = strLotIP;
+                        psMachId = strIDMachine;
+                        psMachPw = strMotDePasseMachine;
                     }
                     else
                     {

@@ -42,9 +42,6 @@ namespace VelneTo
                       "****"
                   );
             string err = "";
-            string strCompteIntervenant = psAgcyId;
-            string strNoIntervenant = psMachId;
-            string strAncienMotDePasse = psMachPwOld;
             // Copied so the ref argument of the first call does not change the caller's value
             // before confirmation succeeds.
             string strMotDePasseMachine = psMachPwNew;
@@ -52,7 +49,7 @@ namespace VelneTo
             {
                 // The first argument of each call is sent as _strNoIntervenant and the second as
                 // _strIDMachine, matching the service contract's order.
-                this.wsActiverIdMachine.ActiverIDMachine(ref err, strCompteIntervenant, strNoIntervenant, strAncienMotDePasse,
+                this.wsActiverIdMachine.ActiverIDMachine(ref err, psAgcyId, psMachId, psMachPwOld,
                                          ref strMotDePasseMachine);
 
                 if (err.Equals(string.Empty))
@@ -62,7 +59,7 @@ namespace VelneTo
 
                     // Immediately Confirm activiation of machine Id
 
-                    this.wsActiverIdMachine.ConfirmerActivationIdMachine(ref err, strCompteIntervenant, strNoIntervenant, strAncienMotDePasse,
+                    this.wsActiverIdMachine.ConfirmerActivationIdMachine(ref err, psAgcyId, psMachId, psMachPwOld,
                                       strMotDePasseMachine);
 
                     if (err.Equals(string.Empty))

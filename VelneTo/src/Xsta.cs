@@ -36,9 +36,9 @@ namespace VelneTo
 
 
         /// <summary>
-        /// psZip receives the name the service returned in strErrors, which is also used as the
-        /// file name. Returns the report text from DemanderLot; errors from CorrellerDemander are
-        /// only logged.
+        /// psZip receives the file name the service returned, which is also the name the file is
+        /// written under. Returns the report text from DemanderLot; errors from CorrellerDemander
+        /// are only logged.
         /// </summary>
         public string GetError(string psAgcyId, string psDeveloperId, string psMachId, string psMachPw, string psFileFormat, ref string psZip)
         {
@@ -50,32 +50,27 @@ namespace VelneTo
                       psFileFormat
                   );
 
-            string agentId = psAgcyId;
-            string devId = psDeveloperId;
-            this.objEnteteRALNEVO.IdEntIntvnEchg = agentId;
-            this.objEnteteRALNEVO.NoDevprLogcl = devId;
+            this.objEnteteRALNEVO.IdEntIntvnEchg = psAgcyId;
+            this.objEnteteRALNEVO.NoDevprLogcl = psDeveloperId;
 
-            string machineId = psMachId;
-            string machinePw = psMachPw;
-            this.svcFichierErreur.ClientCredentials.UserName.UserName = machineId;
-            this.svcFichierErreur.ClientCredentials.UserName.Password = machinePw;
+            this.svcFichierErreur.ClientCredentials.UserName.UserName = psMachId;
+            this.svcFichierErreur.ClientCredentials.UserName.Password = psMachPw;
 
-            string strErrors = "";
-            string strTypeFichier = psFileFormat;
+            string strNomFich = "";
             string strReportError = "";
             byte[] objFichierAttache = null;
-            string filename = "";
+            string strNoEchgFich = "";
 
             try
             {
-                svcFichierErreur.DemanderLot(ref objEnteteRALNEVO, strTypeFichier, ref objFichierAttache,
-                                            ref strErrors, ref strNoAccRecep, ref strReportError); 
+                svcFichierErreur.DemanderLot(ref objEnteteRALNEVO, psFileFormat, ref objFichierAttache,
+                                            ref strNomFich, ref strNoAccRecep, ref strReportError); 
                 // The service may replace the header through ref, so it is checked for null before
                 // being read.
                 if (objEnteteRALNEVO != null && !string.IsNullOrEmpty(objEnteteRALNEVO.NoEchgFich))
                     {
-                        filename = objEnteteRALNEVO.NoEchgFich;
-                        log.Info("Recuperation du numero d'echange du fichier={0}", filename);
+                        strNoEchgFich = objEnteteRALNEVO.NoEchgFich;
+                        log.Info("Recuperation du numero d'echange du fichier={0}", strNoEchgFich);
                     
                     }
 
@@ -84,15 +79,15 @@ namespace VelneTo
                 if (objFichierAttache != null && objFichierAttache.Length > 0)
                     {
                         // stock le fichier en attente
-                        using (FileStream f = new FileStream(ResolveInWorkingFolder(strErrors), FileMode.CreateNew))
+                        using (FileStream f = new FileStream(ResolveInWorkingFolder(strNomFich), FileMode.CreateNew))
                         {
-                            log.Info("Write file under this name:{0}", strErrors);
+                            log.Info("Write file under this name:{0}", strNomFich);
                             f.Write(objFichierAttache, 0, objFichierAttache.Length);
                             f.Flush();
                             f.Close();
                         }
                     }
-                psZip = strErrors;
+                psZip = strNomFich;
             }
             catch (Exception ex)
             {
