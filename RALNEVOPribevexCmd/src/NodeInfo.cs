@@ -33,7 +33,7 @@ namespace RALNEVOPribevexCmd
 
         public override string ToString()
         {
-            string word  = string.Format("MaxOcc={0}, MinOcc={1}, Nullable={2}", MaxOcc, MinOcc, Nullable);
+            string limits = string.Format("MaxOcc={0}, MinOcc={1}, Nullable={2}", MaxOcc, MinOcc, Nullable);
             string Restricts = "";
             // Without restriction names only the occurrence limits and nullability are printed.
             if (this.RestrictNames != null)
@@ -41,17 +41,16 @@ namespace RALNEVOPribevexCmd
                 // Pairs names and values by position, so entries past the end of the shorter list
                 // are dropped.
                 var fields = RestrictNames
-                        .Zip(RestrictValues, (n, w) => new { Number = n, Word = w });
+                        .Zip(RestrictValues, (n, v) => new { Name = n, Value = v });
                 foreach (var item in fields)
                 {
                     // Each pair is written value first, then name; names ["A","B"] with values
                     // ["1","2"] give "1=A 2=B" once the trailing space is trimmed.
-                    Restricts += item.Word + "=" + item.Number + " ";
+                    Restricts += item.Value + "=" + item.Name + " ";
                 }
                 Restricts = Restricts.TrimEnd(' ');
             }
-            string nodestring = Restricts == "" ? word : word + ", " + Restricts;
-            return nodestring;
+            return Restricts == "" ? limits : limits + ", " + Restricts;
         }
     }
 }

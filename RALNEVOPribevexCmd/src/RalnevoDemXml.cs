@@ -51,7 +51,7 @@ namespace RALNEVOPribevexCmd
         /// </summary>
         public string XmlDemGenerate()
         {
-            IntializeSchema(Xsd_File_Path);
+            InitializeSchema(Xsd_File_Path);
 
             ReadControlInfo(Control_File_Path, ref m_str_dem_type, ref m_str_facture_type, ref m_str_version_num);
 
@@ -83,17 +83,16 @@ namespace RALNEVOPribevexCmd
             // SingleOrDefault see several matches.
             m_xDocLookupTemplate.Descendants("fact_base").Remove();
 
-            m_xDocLookupTemplate = CleanXDoucment(m_xDocLookupTemplate, m_str_facture_type);
+            m_xDocLookupTemplate = CleanXDocument(m_xDocLookupTemplate, m_str_facture_type);
             // This needs m_allFactXPaths, which GetFactXPathNames filled before the path lists
             // were pruned. Otherwise the names of other versions could no longer be found.
-            m_xDocLookupTemplate = CleanXDoucmentFactVersion(m_xDocLookupTemplate, m_factString);
+            m_xDocLookupTemplate = CleanXDocumentFactVersion(m_xDocLookupTemplate, m_factString);
 
             ///// We're ready to create the dem files now ................
 
-            var doc = new XDocument();
-            // The result of WriteControlData replaces the empty document. From here on, doc is the
-            // template with its attributes stripped and the control values put in.
-            doc = WriteControlData(Control_File_Path);
+            // From here on, doc is the template with its attributes stripped and the control
+            // values put in.
+            var doc = WriteControlData(Control_File_Path);
 
             // Fact
             doc = WriteFacture(doc, Fact_File_Path, m_factString);
@@ -108,7 +107,7 @@ namespace RALNEVOPribevexCmd
             doc.Descendants().Where(e => string.IsNullOrEmpty(e.Value)).Remove();
 
             // add namespace to the document
-            XNamespace nameSpace = (XNamespace)m_schema.TargetNamespace;
+            XNamespace nameSpace = m_schema.TargetNamespace;
             // The namespace is applied last, because every lookup before this point uses bare
             // local names. Adding it earlier would make Descendants(name) and XPathSelectElement
             // miss.
@@ -136,11 +135,10 @@ namespace RALNEVOPribevexCmd
             // Written relative to the current working directory, and overwritten on each run.
             doc.Save("textoutput.xml");
 
-            string jsonStr = doc.ToString();
-            return jsonStr;
+            return doc.ToString();
         }
 
-        private void IntializeSchema(string xsd_file_path)
+        private void InitializeSchema(string xsd_file_path)
         {
 
             m_schema = new XsdDiagramItem.Schema();
@@ -351,19 +349,19 @@ namespace RALNEVOPribevexCmd
             }
 
             // Need to change the element name depends on the type and address the invoice
-            XElement persFactureBase = m_xDocLookupTemplate.Descendants(factString).Descendants("liste_pers_objet_fact").SingleOrDefault();
-            if (persFactureBase != null)
+            XElement persListTemplate = m_xDocLookupTemplate.Descendants(factString).Descendants("liste_pers_objet_fact").SingleOrDefault();
+            if (persListTemplate != null)
             {
-                var parentName = persFactureBase.PreviousNode;
+                var previousNode = persListTemplate.PreviousNode;
                 // PreviousNode is an XNode. Reparsing its text is how its element name is obtained
                 // here.
-                var parentNameStripped = XElement.Parse(parentName.ToString()).Name.LocalName;
-                XElement factBase = pers_xd.Descendants(factString).Descendants(parentNameStripped).SingleOrDefault();
-                if (factBase != null)
+                var previousName = XElement.Parse(previousNode.ToString()).Name.LocalName;
+                XElement previousElement = pers_xd.Descendants(factString).Descendants(previousName).SingleOrDefault();
+                if (previousElement != null)
                 {
                     // The person data goes in right after that sibling, so the element order
                     // follows the schema sequence.
-                    factBase.AddAfterSelf(person_base.FirstNode);
+                    previousElement.AddAfterSelf(person_base.FirstNode);
                 }
             }
             return pers_xd;
@@ -410,19 +408,19 @@ namespace RALNEVOPribevexCmd
                 XElement ligneFraisForfa = ligne_base.Descendants("ligne").SingleOrDefault();
                 ligneFraisForfa.Name = listLigneName;
 
-                XElement persFactureBase = m_xDocLookupTemplate.Descendants(listLigneName).SingleOrDefault();
-                var parentName = persFactureBase.PreviousNode;
-                var parentNameStripped = XElement.Parse(parentName.ToString()).Name.LocalName;
-                var parentNode = parentName.Parent;
-                var parentNodeStripped = XElement.Parse(parentNode.ToString()).Name.LocalName;
+                XElement forfaTemplate = m_xDocLookupTemplate.Descendants(listLigneName).SingleOrDefault();
+                var forfaPreviousNode = forfaTemplate.PreviousNode;
+                var forfaPreviousName = XElement.Parse(forfaPreviousNode.ToString()).Name.LocalName;
+                var forfaParentNode = forfaPreviousNode.Parent;
+                var forfaParentName = XElement.Parse(forfaParentNode.ToString()).Name.LocalName;
 
                 // The insertion point is found by the template sibling's name under the template
                 // sibling's parent name. This keeps schema order when the same sibling name occurs
                 // elsewhere.
-                XElement persFactureBaseBackup = line_xd.Descendants(parentNodeStripped).Descendants(parentNameStripped).SingleOrDefault();
-                if (persFactureBaseBackup != null)
+                XElement forfaPreviousElement = line_xd.Descendants(forfaParentName).Descendants(forfaPreviousName).SingleOrDefault();
+                if (forfaPreviousElement != null)
                 {
-                    persFactureBaseBackup.AddAfterSelf(ligneFraisForfa);
+                    forfaPreviousElement.AddAfterSelf(ligneFraisForfa);
                 }
 
                 return line_xd;
@@ -440,16 +438,16 @@ namespace RALNEVOPribevexCmd
                 }
             }
 
-            XElement persFactBase = m_xDocLookupTemplate.Descendants(listLigneName).SingleOrDefault();
-            var parentN = persFactBase.PreviousNode;
-            var parentNStripped = XElement.Parse(parentN.ToString()).Name.LocalName;
-            var parentNo = parentN.Parent;
-            var parentNoStripped = XElement.Parse(parentNo.ToString()).Name.LocalName;
+            XElement listTemplate = m_xDocLookupTemplate.Descendants(listLigneName).SingleOrDefault();
+            var previousNode = listTemplate.PreviousNode;
+            var previousName = XElement.Parse(previousNode.ToString()).Name.LocalName;
+            var parentNode = previousNode.Parent;
+            var parentName = XElement.Parse(parentNode.ToString()).Name.LocalName;
 
-            XElement persFacturePersBaseBackup = line_xd.Descendants(parentNoStripped).Descendants(parentNStripped).SingleOrDefault();
-            if (persFacturePersBaseBackup != null)
+            XElement previousElement = line_xd.Descendants(parentName).Descendants(previousName).SingleOrDefault();
+            if (previousElement != null)
             {
-                persFacturePersBaseBackup.AddAfterSelf(ligne_base.FirstNode);
+                previousElement.AddAfterSelf(ligne_base.FirstNode);
             }
             return line_xd;
         }
@@ -670,7 +668,7 @@ namespace RALNEVOPribevexCmd
             return factNames;
         }
 
-        private bool GetAbastact(DiagramItem item)
+        private bool GetAbstract(DiagramItem item)
         {
             
             if (item.TabSchema is XMLSchema.element element)
@@ -791,7 +789,7 @@ namespace RALNEVOPribevexCmd
             catch (Exception e)
             {
                 m_log.Error("JSon file {0} has bad characters or bad format. {1}", filePath, e.Message);
-                throw new Exception(e.Message.ToString());
+                throw new Exception(e.Message);
             }
 
             RalnevoDemXml.ParseJson(json_doc, nodes);
@@ -812,7 +810,7 @@ namespace RALNEVOPribevexCmd
                 jw.IndentChar = ' ';
                 jw.Indentation = 4;
 
-                jw.WriteRaw(json.ToString());
+                jw.WriteRaw(json);
             }
         }
         /// DEBUG OUTPUT
@@ -842,14 +840,13 @@ namespace RALNEVOPribevexCmd
             List<string> allLigneTypes = Enum.GetNames(typeof(FACT_LIGNE_TYPE)).ToList<string>();
             // Every type name except the chosen one is dropped. Matching is by substring, so a
             // type name contained in another name removes those paths too.
-            allLigneTypes.Remove(ligne_type.ToString()); // Remove one that needs to be included
+            allLigneTypes.Remove(ligne_type); // Remove one that needs to be included
 
             foreach (string remove in allLigneTypes)
             {
                 List<string> toBeRemoved = allXPaths.Where(x => x.Contains(remove)).ToList();
 
-                IEnumerable <string> c = allXPaths.Except(toBeRemoved);
-                allXPaths = c.ToList();
+                allXPaths = allXPaths.Except(toBeRemoved).ToList();
             }
             // Remove base
             allXPaths.RemoveAll(x => x.Contains("fact_base"));
@@ -880,7 +877,7 @@ namespace RALNEVOPribevexCmd
             return allXPaths;
         }
 
-        private XDocument CleanXDoucment(XDocument xdoc, string fact_type)
+        private XDocument CleanXDocument(XDocument xdoc, string fact_type)
         {
             if (xdoc == null)
             {
@@ -900,7 +897,7 @@ namespace RALNEVOPribevexCmd
             return xdoc;
         }
 
-        private XDocument CleanXDoucmentFactVersion(XDocument xdoc, string factString)
+        private XDocument CleanXDocumentFactVersion(XDocument xdoc, string factString)
         {
             if (xdoc == null)
             {
