@@ -50,13 +50,13 @@ namespace VelneToCmd
                     }
                     else
                     {
-                        Xenvoi SrvResult = new Xenvoi();
+                        Xenvoi service = new Xenvoi();
 
                         // Any exception from the service call or the file write is caught and
                         // logged as an error with its message, and the program ends with exit code 1.
                         try {
-                            result = SrvResult.SendFiles(options.AgencyId, options.DeveloperId, options.MachineId,
-                                                         options.MachinePw, options.FileType, options.ZipFilePath);
+                            result = service.SendFiles(options.AgencyId, options.DeveloperId, options.MachineId,
+                                                       options.MachinePw, options.FileType, options.ZipFilePath);
                             // Print to local log file...
                             log.Info("Send Zip Files: " + result);
                         }
@@ -77,17 +77,17 @@ namespace VelneToCmd
                     }
                     else
                     {
-                        Xacc SrvResult = new Xacc();
+                        Xacc service = new Xacc();
                         // Filled by the ref argument. If the call returns without setting it, the
                         // empty string is still appended as a blank line.
-                        string strResult = "";
+                        string fileName = "";
                         try {
-                            result = SrvResult.RequestAccount(options.AgencyId, options.DeveloperId, options.MachineId,
-                                                              options.MachinePw, options.FileType, ref strResult);
+                            result = service.RequestAccount(options.AgencyId, options.DeveloperId, options.MachineId,
+                                                            options.MachinePw, options.FileType, ref fileName);
                             // Print to local log file...
                             log.Info("Get account Zip Files: " + result);
                             // Also store in account status file:
-                            using (StreamWriter sw = File.AppendText("AccountStatus.txt")) { sw.WriteLine(strResult); }
+                            using (StreamWriter sw = File.AppendText("AccountStatus.txt")) { sw.WriteLine(fileName); }
                         }
                         catch (Exception excpt)
                         {
@@ -106,17 +106,17 @@ namespace VelneToCmd
                     }
                     else
                     {
-                        Xsta SrvResult = new Xsta();
+                        Xsta service = new Xsta();
 
-                        string result1 = "";
+                        string fileName = "";
                         try
                         {
-                            result = SrvResult.GetError(options.AgencyId, options.DeveloperId, options.MachineId,
-                                                        options.MachinePw, options.FileType, ref result1);
+                            result = service.GetError(options.AgencyId, options.DeveloperId, options.MachineId,
+                                                      options.MachinePw, options.FileType, ref fileName);
                             // Print to local log file...
                             log.Info("Get error Files: " + result);
                             // Also store in error file:
-                            using (StreamWriter sw = File.AppendText("ErrorFiles.txt")) { sw.WriteLine(result1); }
+                            using (StreamWriter sw = File.AppendText("ErrorFiles.txt")) { sw.WriteLine(fileName); }
                         }
                         catch (Exception excpt)
                         {
@@ -134,14 +134,14 @@ namespace VelneToCmd
                     }
                     else
                     {
-                        Xidpw SrvResult = new Xidpw();
+                        Xidpw service = new Xidpw();
                         // The service fills both values by reference. They stay empty if it does
                         // not set them.
                         string machineId = "";
                         string machinePw = "";
                         try {
-                            result = SrvResult.Xgener(options.AgencyId, options.TipiId, options.TipiPw, 
-                                                      ref machineId, ref machinePw);
+                            result = service.Xgener(options.AgencyId, options.TipiId, options.TipiPw, 
+                                                    ref machineId, ref machinePw);
                             // Print to local log file...
                             log.Info("Get new machine Id and password: " + result);
                             // CreateText replaces any earlier NewMachineIdPw.txt, so only the
@@ -167,11 +167,11 @@ namespace VelneToCmd
                     }
                     else
                     {
-                        Xnpw SrvResult = new Xnpw();
+                        Xnpw service = new Xnpw();
                         string newMachinePw = "";
                         try {
-                            result = SrvResult.ChngPw(options.AgencyId, options.MachineId, options.MachinePw, 
-                                                      ref newMachinePw);
+                            result = service.ChngPw(options.AgencyId, options.MachineId, options.MachinePw, 
+                                                    ref newMachinePw);
                             // Print to local log file...
                             log.Info("Update password: " + result);
                             // CreateText overwrites the file on each run, so it holds only the
